@@ -312,9 +312,9 @@ namespace WTWProfileBackupNET
         }
 
         /// <summary>
-        /// Returns the text after the last backslash, for example "C:\p\a.db" gives "a.db". Index 0
-        /// is never examined, so a path with no backslash loses its first character, for example
-        /// "abc" gives "bc". An empty path gives "".
+        /// Returns the text after the last backslash or platform directory separator, for example
+        /// "C:\p\a.db" gives "a.db". Index 0 is never examined, so a path with no separator loses
+        /// its first character, for example "abc" gives "bc". An empty path gives "".
         /// </summary>
         private string Plik_listFN(string path)
         {
@@ -324,7 +324,7 @@ namespace WTWProfileBackupNET
             {
                 for (i = path.Length - 1; i > 0; i--)
                 {
-                    if (path[i] != '\\') { profile = path[i] + profile; }
+                    if (path[i] != '\\' && path[i] != Path.DirectorySeparatorChar) { profile = path[i] + profile; }
                     else return profile;
                 }
             }
