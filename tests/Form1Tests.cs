@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using WTWProfileBackupNET;
@@ -33,27 +35,94 @@ public class Form1Tests : IDisposable
         return Path.Combine(dir, "stubs");
     }
 
-    // Runs the action and counts the message boxes that it opened, closing each.
-    static int ClosingBoxes(Action action)
+    // Runs the action and counts the message boxes and dialogs that it opened, each answered
+    // (a message box closed) as a user would.
+    static int Answering(Action action, Action<Form> answer)
     {
-        int closed = 0;
+        int answered = 0;
         var timer = new Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList()) { f.Close(); closed++; }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList()) { answer(f); answered++; }
         };
         timer.Start();
         try { action(); }
         finally { timer.Stop(); timer.Dispose(); }
-        return closed;
+        return answered;
+    }
+
+    static int ClosingBoxes(Action action) { return Answering(action, f => f.Close()); }
+
+    // Types the path into a file dialog's name box and presses Save or Open.
+    static Action<Form> FileName(string path)
+    {
+        return f => { f.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path; f.AcceptButton.PerformClick(); };
     }
 
     T Get<T>(string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
+
+    string Log { get { return Get<TextBox>("textBox_LOGOPR").Text; } }
 
     int Open()
     {
         form = new Form1();
         return ClosingBoxes(form.Show);
+    }
+
+    // Steps 1 and 2: the profiles folder as the dialog fills it, and the mode.
+    void Steps(string profiles, bool backup)
+    {
+        Assert.Equal(0, Open());
+        Get<TextBox>("textBox_WTWProfPath").Text = profiles;
+        Get<RadioButton>(backup ? "radioButton_Backup" : "radioButton_Restore").Checked = true;
+        Assert.True(Get<GroupBox>("groupBox3").Enabled);
+    }
+
+    // Steps 1 to 4 as the dialogs would fill them, then the ticked boxes and the chosen profile.
+    void Prepare(string profiles, bool backup, string archive, string profile, params string[] boxes)
+    {
+        Steps(profiles, backup);
+        Get<TextBox>("textBox_WTWArchPath").Text = archive;
+        Get<ComboBox>("comboBox_ProfSel").Text = profile;
+        foreach (string box in boxes) Get<CheckBox>(box).Checked = true;
+    }
+
+    int Run() { return ClosingBoxes(Get<Button>("button_RUN").PerformClick); }
+
+    void MakeFile(string relative)
+    {
+        string path = Path.Combine(work, relative);
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllText(path, relative);
+    }
+
+    // Two profiles: Jan with a part for each box and a folder that no box takes, Ola with one file.
+    string MakeProfiles(string folder)
+    {
+        foreach (string f in new[] { "wtw.config", "Jan.db", "Plugins32/p.dll", "userTheme/t.png", "cache/a.png",
+                                     "chat.archive/h.dat", "Other/userTheme/o.png" })
+            MakeFile(folder + "/Jan/" + f);
+        MakeFile(folder + "/Ola/wtw.config");
+        return Path.Combine(work, folder);
+    }
+
+    static List<string> Entries(string zip)
+    {
+        using (ZipArchive archive = ZipFile.OpenRead(zip))
+            return archive.Entries.Where(e => e.Length > 0).Select(e => e.FullName.Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal).ToList();
+    }
+
+    static List<string> Files(string folder)
+    {
+        return Directory.GetFiles(folder, "*", SearchOption.AllDirectories)
+            .Select(f => f.Substring(folder.Length + 1).Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal).ToList();
+    }
+
+    string MakeArchive()
+    {
+        string zip = Path.Combine(work, "in.zip");
+        ZipFile.CreateFromDirectory(MakeProfiles("source"), zip);
+        return zip;
     }
 
     [Fact]
@@ -70,5 +139,112 @@ public class Form1Tests : IDisposable
         Directory.SetCurrentDirectory(work);
         Assert.Equal(1, Open());
         Assert.True(Get<GroupBox>("groupBox1").Enabled);
+    }
+
+    [Fact]
+    public void ProfilesFolderDialogFillsStepOneAndUnlocksStepTwo()
+    {
+        string profiles = MakeProfiles("profiles");
+        Assert.Equal(0, Open());
+        // Mono's folder dialog roots its tree at the desktop folder, which XDG_DESKTOP_DIR names.
+        Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", profiles);
+        Assert.Equal(1, Answering(Get<Button>("button_WTW_Prof_Path").PerformClick, f =>
+        {
+            TreeView tree = f.Controls.OfType<TreeView>().Single();
+            tree.SelectedNode = tree.Nodes[0];
+            f.AcceptButton.PerformClick();
+        }));
+        Assert.Equal(profiles, Get<TextBox>("textBox_WTWProfPath").Text);
+        Assert.True(Get<GroupBox>("groupBox2").Enabled);
+    }
+
+    [Fact]
+    public void BackupOfAllProfilesPacksEachProfileAtTheTop()
+    {
+        string profiles = MakeProfiles("profiles"), zip = Path.Combine(work, "out.zip");
+        Steps(profiles, true);
+        Assert.Equal(1, Answering(Get<Button>("button_WTWArchPath").PerformClick, FileName(zip)));
+        Assert.Equal(zip, Get<TextBox>("textBox_WTWArchPath").Text);
+        Assert.True(Get<GroupBox>("groupBox_ProfSel").Enabled);
+        Assert.Equal(new[] { "Jan", "Ola" }, Get<ComboBox>("comboBox_ProfSel").Items.Cast<string>());
+
+        Get<CheckBox>("checkBox_Arch").Checked = true;
+        Assert.Equal(1, Run());
+        Assert.Equal(Files(profiles), Entries(zip));
+        Assert.False(Directory.Exists(Path.Combine(work, "out")));
+        Assert.Contains("Operacja backupu zakończona powodzeniem.", Log);
+    }
+
+    [Fact]
+    public void BackupOfOneProfileTakesOnlyTheTickedParts()
+    {
+        string zip = Path.Combine(work, "out.zip");
+        Prepare(MakeProfiles("profiles"), true, zip, "Jan", "checkBox_Konf", "checkBox_Theme");
+
+        Assert.Equal(1, Run());
+        Assert.Equal(new[] { "Jan/Jan.db", "Jan/Plugins32/p.dll", "Jan/userTheme/t.png", "Jan/wtw.config" }, Entries(zip));
+        Assert.Contains("Operacja backupu zakończona powodzeniem.", Log);
+    }
+
+    [Fact]
+    public void RestorePreviewListsTheArchivesProfiles()
+    {
+        Steps(Path.Combine(work, "profiles"), false);
+        Assert.Equal(1, Answering(Get<Button>("button_WTWArchPath").PerformClick, FileName(MakeArchive())));
+
+        Assert.Equal(new[] { "Jan", "Ola" }, Get<ComboBox>("comboBox_ProfSel").Items.Cast<string>().OrderBy(n => n));
+        Assert.False(Directory.Exists(Path.Combine(work, "in")));
+        Assert.Contains("Podgląd profili został utworzony.", Log);
+    }
+
+    [Fact]
+    public void RestoreOfAllProfilesCopiesTheArchiveIntoTheProfilesFolder()
+    {
+        string profiles = Path.Combine(work, "profiles");
+        Directory.CreateDirectory(profiles);
+        Prepare(profiles, false, MakeArchive(), "", "checkBox_Avatars");
+
+        Assert.Equal(1, Run());
+        Assert.Equal(Files(Path.Combine(work, "source")), Files(profiles));
+        Assert.False(Directory.Exists(Path.Combine(work, "in")));
+        Assert.Contains("Kopia zapasowa przywrócona.", Log);
+    }
+
+    [Fact]
+    public void RestoreOfOneProfileCopiesItsTickedPartsAndAMissingProfileNothing()
+    {
+        string profiles = Path.Combine(work, "profiles"), zip = MakeArchive();
+        Directory.CreateDirectory(profiles);
+        Prepare(profiles, false, zip, "Jan", "checkBox_Konf", "checkBox_Avatars");
+
+        Assert.Equal(1, Run());
+        Assert.Equal(new[] { "Jan/Jan.db", "Jan/Plugins32/p.dll", "Jan/cache/a.png", "Jan/wtw.config" }, Files(profiles));
+        form.Dispose();
+
+        Prepare(profiles, false, zip, "Nobody", "checkBox_Konf");
+        Assert.Equal(0, Run());
+        Assert.Equal(4, Files(profiles).Count);
+        Assert.DoesNotContain("Kopia zapasowa przywrócona.", Log);
+    }
+
+    [Fact]
+    public void ChecksStopOrFailTheOperation()
+    {
+        string profiles = MakeProfiles("profiles");
+        Prepare(profiles, true, Path.Combine(work, "out.zip"), "");
+        Assert.Equal(0, Run());
+        Assert.Contains("Nie wybrano żadnej z opcji do backupu.", Log);
+        Assert.False(File.Exists(Path.Combine(work, "out.zip")));
+        form.Dispose();
+
+        Prepare(profiles, true, "", "", "checkBox_Konf");
+        Assert.Equal(0, Run());
+        Assert.Contains("Podaj prawidłową nazwę pliku kopii zapasowej.", Log);
+        form.Dispose();
+
+        // A name that does not end in ".zip": 7za writes another file than the one checked.
+        Prepare(profiles, true, Path.Combine(work, "out.bak"), "", "checkBox_Konf");
+        Assert.Equal(1, Run());
+        Assert.Contains("Operacja backupu zakończona niepowodzeniem.", Log);
     }
 }
