@@ -106,16 +106,20 @@ public class Form1Tests : IDisposable
         return Path.Combine(work, folder);
     }
 
+    static List<string> Sorted(IEnumerable<string> names)
+    {
+        return names.Select(n => n.Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal).ToList();
+    }
+
     static List<string> Entries(string zip)
     {
         using (ZipArchive archive = ZipFile.OpenRead(zip))
-            return archive.Entries.Where(e => e.Length > 0).Select(e => e.FullName.Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal).ToList();
+            return Sorted(archive.Entries.Where(e => e.Length > 0).Select(e => e.FullName));
     }
 
     static List<string> Files(string folder)
     {
-        return Directory.GetFiles(folder, "*", SearchOption.AllDirectories)
-            .Select(f => f.Substring(folder.Length + 1).Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal).ToList();
+        return Sorted(Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f.Substring(folder.Length + 1)));
     }
 
     string MakeArchive()
