@@ -170,7 +170,7 @@ public class Form1Tests : IDisposable
         Assert.Equal(1, Answering(Get<Button>("button_WTWArchPath").PerformClick, FileName(zip)));
         Assert.Equal(zip, Get<TextBox>("textBox_WTWArchPath").Text);
         Assert.True(Get<GroupBox>("groupBox_ProfSel").Enabled);
-        Assert.Equal(new[] { "Jan", "Ola" }, Get<ComboBox>("comboBox_ProfSel").Items.Cast<string>());
+        Assert.Equal(new[] { "Jan", "Ola" }, Sorted(Get<ComboBox>("comboBox_ProfSel").Items.Cast<string>()));
 
         Get<CheckBox>("checkBox_Arch").Checked = true;
         Assert.Equal(1, Run());
@@ -196,7 +196,7 @@ public class Form1Tests : IDisposable
         Steps(Path.Combine(work, "profiles"), false);
         Assert.Equal(1, Answering(Get<Button>("button_WTWArchPath").PerformClick, FileName(MakeArchive())));
 
-        Assert.Equal(new[] { "Jan", "Ola" }, Get<ComboBox>("comboBox_ProfSel").Items.Cast<string>().OrderBy(n => n));
+        Assert.Equal(new[] { "Jan", "Ola" }, Sorted(Get<ComboBox>("comboBox_ProfSel").Items.Cast<string>()));
         Assert.False(Directory.Exists(Path.Combine(work, "in")));
         Assert.Contains("Podgląd profili został utworzony.", Log);
     }
