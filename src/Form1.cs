@@ -121,19 +121,20 @@ namespace WTWProfileBackupNET
                         else
                         {
                             textBox_LOGOPR.AppendText("Rozpoczęto backup ... \n");
-                            // Cuts the last four characters, meant to be ".zip", so "D:\b\x.zip"
-                            // gives the folder "D:\b\x". The folder name plus ".zip" is then the
-                            // archive 7za writes, and that same name is the one checked by
-                            // File.Exists afterwards. A name shorter than four characters makes
-                            // Remove throw.
-                            TmpPathEDir = textBox_WTWArchPath.Text.Remove(textBox_WTWArchPath.Text.Length - 4, 4);
+                            // The profiles are gathered in a new folder under the system's temporary
+                            // folder, so no folder of the user's is packed or deleted.
+                            TmpPathEDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                             Directory.CreateDirectory(TmpPathEDir);
                             textBox_LOGOPR.AppendText("Przygotowania do backupu zakończone. \n");
                             AddDirRec(WTWProfIPath, TmpPathEDir);
                             textBox_LOGOPR.AppendText("Tymczasowe katalogi utworzone. \n");
                             Pack = new StringBuilder("a ");
                             Pack.Append("\"");
-                            Pack.Append(TmpPathEDir);
+                            // Cuts the last four characters, meant to be ".zip", so "D:\b\x.zip"
+                            // gives "D:\b\x". That plus ".zip" is the archive 7za writes, and for
+                            // a ".zip" name it is the one checked by File.Exists afterwards. A name
+                            // shorter than four characters makes Remove throw.
+                            Pack.Append(textBox_WTWArchPath.Text.Remove(textBox_WTWArchPath.Text.Length - 4, 4));
                             Pack.Append(".zip");
                             Pack.Append("\"");
                             Pack.Append(" ");
@@ -166,7 +167,7 @@ namespace WTWProfileBackupNET
                         else
                         {
                             textBox_LOGOPR.AppendText("Rozpoczęto backup ... \n");
-                            SingleProfP = textBox_WTWArchPath.Text.Remove(textBox_WTWArchPath.Text.Length - 4, 4);
+                            SingleProfP = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                             Directory.CreateDirectory(SingleProfP);
                             textBox_LOGOPR.AppendText("Przygotowania do backupu zakończone. \n");
                             // The profile's own folder name is kept inside the temporary folder.
@@ -176,7 +177,7 @@ namespace WTWProfileBackupNET
                             textBox_LOGOPR.AppendText("Tymczasowe katalogi utworzone. \n");
                             Pack = new StringBuilder("a ");
                             Pack.Append("\"");
-                            Pack.Append(SingleProfP);
+                            Pack.Append(textBox_WTWArchPath.Text.Remove(textBox_WTWArchPath.Text.Length - 4, 4));
                             Pack.Append(".zip");
                             Pack.Append("\"");
                             Pack.Append(" ");
@@ -216,10 +217,9 @@ namespace WTWProfileBackupNET
                     {
                         textBox_LOGOPR.AppendText("Operacja importu rozpoczęta. \n");
                         WTWProfIPath = textBox_WTWProfPath.Text;
-                        // The archive is extracted next to itself, into a folder named after it
-                        // without ".zip". Any existing folder there is reused, and it is deleted
-                        // recursively afterwards.
-                        TmpPathIDir = textBox_WTWArchPath.Text.Remove(textBox_WTWArchPath.Text.Length - 4, 4);
+                        // The archive is extracted into a new folder under the system's temporary
+                        // folder, which is deleted recursively afterwards.
+                        TmpPathIDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                         Directory.CreateDirectory(TmpPathIDir);
                         textBox_LOGOPR.AppendText("Katalogi tymczasowe utworzone. \n ");
                         Pack = new StringBuilder("x ");
@@ -352,8 +352,7 @@ namespace WTWProfileBackupNET
 
         /// <summary>
         /// Fires whenever the archive path text changes, including when it is cleared after a
-        /// backup. Clear sets Text to "", so the restore branch would call Remove with a negative
-        /// length.
+        /// backup.
         /// </summary>
         private void textBox_WTWArchPath_TextChanged(object sender, EventArgs e)
         {
@@ -382,9 +381,10 @@ namespace WTWProfileBackupNET
             }
             else if (radioButton_Restore.Checked == loop)
                 {
-                    // In restore mode the whole archive is extracted only to list its top-level
-                    // folders as profile names. The extracted folder is deleted right after.
-                    Temp = textBox_WTWArchPath.Text.Remove(textBox_WTWArchPath.Text.Length - 4, 4);
+                    // In restore mode the whole archive is extracted, into a new folder under the
+                    // system's temporary folder, only to list its top-level folders as profile
+                    // names. The extracted folder is deleted right after.
+                    Temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                     Pack = new StringBuilder("x ");
                     Pack.Append("\"");
                     Pack.Append(textBox_WTWArchPath.Text);

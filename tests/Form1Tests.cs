@@ -166,6 +166,7 @@ public class Form1Tests : IDisposable
     public void BackupOfAllProfilesPacksEachProfileAtTheTop()
     {
         string profiles = MakeProfiles("profiles"), zip = Path.Combine(work, "out.zip");
+        MakeFile("out/user.txt"); // a folder of the user's named like the archive
         Steps(profiles, true);
         Assert.Equal(1, Answering(Get<Button>("button_WTWArchPath").PerformClick, FileName(zip)));
         Assert.Equal(zip, Get<TextBox>("textBox_WTWArchPath").Text);
@@ -175,7 +176,7 @@ public class Form1Tests : IDisposable
         Get<CheckBox>("checkBox_Arch").Checked = true;
         Assert.Equal(1, Run());
         Assert.Equal(Files(profiles), Entries(zip));
-        Assert.False(Directory.Exists(Path.Combine(work, "out")));
+        Assert.True(File.Exists(Path.Combine(work, "out/user.txt")));
         Assert.Contains("Operacja backupu zakończona powodzeniem.", Log);
     }
 
@@ -194,10 +195,11 @@ public class Form1Tests : IDisposable
     public void RestorePreviewListsTheArchivesProfiles()
     {
         Steps(Path.Combine(work, "profiles"), false);
+        MakeFile("in/Kasia/user.txt");
         Assert.Equal(1, Answering(Get<Button>("button_WTWArchPath").PerformClick, FileName(MakeArchive())));
 
         Assert.Equal(new[] { "Jan", "Ola" }, Sorted(Get<ComboBox>("comboBox_ProfSel").Items.Cast<string>()));
-        Assert.False(Directory.Exists(Path.Combine(work, "in")));
+        Assert.True(File.Exists(Path.Combine(work, "in/Kasia/user.txt")));
         Assert.Contains("Podgląd profili został utworzony.", Log);
     }
 
@@ -207,10 +209,11 @@ public class Form1Tests : IDisposable
         string profiles = Path.Combine(work, "profiles");
         Directory.CreateDirectory(profiles);
         Prepare(profiles, false, MakeArchive(), "", "checkBox_Avatars");
+        MakeFile("in/user.txt");
 
         Assert.Equal(1, Run());
         Assert.Equal(Files(Path.Combine(work, "source")), Files(profiles));
-        Assert.False(Directory.Exists(Path.Combine(work, "in")));
+        Assert.True(File.Exists(Path.Combine(work, "in/user.txt")));
         Assert.Contains("Kopia zapasowa przywrócona.", Log);
     }
 
