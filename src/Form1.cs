@@ -298,6 +298,9 @@ namespace WTWProfileBackupNET
                 string[] fileEntries = Directory.GetFiles(arcp);
                 for (int i = 0; i < fileEntries.Length; i++)
                 {
+                    // A profile root's own files are restored only under Konfiguracja, or when
+                    // they pass another ticked rule.
+                    if (checkBox_Konf.Checked == true || ChWhattoBackup(fileEntries[i]) == true)
                     File.Copy(arcp + "\\" + Plik_listFN(fileEntries[i]), tsp + "\\" + Plik_listFN(fileEntries[i]), true);
                 }
                 string[] Dirs = Directory.GetDirectories(arcp);
@@ -335,7 +338,8 @@ namespace WTWProfileBackupNET
         /// Each rule is a substring test on the whole path, so a name anywhere in it counts. For
         /// example, "C:\x\cache2\a" matches "cache", and any path containing ".db" matches, ".dbx"
         /// included. Plugins32 and Plugins64 follow the Konfiguracja box, not the disabled Wtyczki
-        /// box. A folder holding wtw.config is taken as a profile root under Konfiguracja.
+        /// box. A folder holding wtw.config is taken as a profile root whatever box is ticked, so
+        /// the ticked parts inside it are reached.
         /// </summary>
         private bool ChWhattoBackup(string path)
         {
@@ -345,7 +349,7 @@ namespace WTWProfileBackupNET
                 else if ((path.Contains("Plugins32") == true || path.Contains("Plugins64") == true) && checkBox_Konf.Checked == loop) { return true; }
                 else if (path.Contains("cache") == true && checkBox_Avatars.Checked == loop) { return true; }
                 else if ((path.Contains(".db") == true || path.Contains("I8N") == true || path.Contains("Scripts") == true) && checkBox_Konf.Checked == loop) { return true; }
-                else if (File.Exists(path + "\\" + "wtw.config") == true && checkBox_Konf.Checked == loop) { return true; }
+                else if (File.Exists(path + "\\" + "wtw.config") == true) { return true; }
                 else if (comboBox_ProfSel.Text.Length == 0) { return true; }
                 return false;
         }

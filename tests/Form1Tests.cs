@@ -189,6 +189,13 @@ public class Form1Tests : IDisposable
         Assert.Equal(1, Run());
         Assert.Equal(new[] { "Jan/Jan.db", "Jan/Plugins32/p.dll", "Jan/userTheme/t.png", "Jan/wtw.config" }, Entries(zip));
         Assert.Contains("Operacja backupu zakończona powodzeniem.", Log);
+        form.Dispose();
+
+        // Without Konfiguracja the profile root's own files still go along, as they mark it.
+        zip = Path.Combine(work, "arch.zip");
+        Prepare(Path.Combine(work, "profiles"), true, zip, "Jan", "checkBox_Arch");
+        Assert.Equal(1, Run());
+        Assert.Equal(new[] { "Jan/Jan.db", "Jan/chat.archive/h.dat", "Jan/wtw.config" }, Entries(zip));
     }
 
     [Fact]
@@ -228,9 +235,17 @@ public class Form1Tests : IDisposable
         Assert.Equal(new[] { "Jan/Jan.db", "Jan/Plugins32/p.dll", "Jan/cache/a.png", "Jan/wtw.config" }, Files(profiles));
         form.Dispose();
 
+        File.WriteAllText(Path.Combine(profiles, "Jan/wtw.config"), "changed");
+        Prepare(profiles, false, zip, "Jan", "checkBox_Theme");
+        Assert.Equal(1, Run());
+        Assert.Equal(5, Files(profiles).Count);
+        Assert.True(File.Exists(Path.Combine(profiles, "Jan/userTheme/t.png")));
+        Assert.Equal("changed", File.ReadAllText(Path.Combine(profiles, "Jan/wtw.config")));
+        form.Dispose();
+
         Prepare(profiles, false, zip, "Nobody", "checkBox_Konf");
         Assert.Equal(0, Run());
-        Assert.Equal(4, Files(profiles).Count);
+        Assert.Equal(5, Files(profiles).Count);
         Assert.DoesNotContain("Kopia zapasowa przywrócona.", Log);
     }
 
