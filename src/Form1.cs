@@ -146,6 +146,9 @@ namespace WTWProfileBackupNET
                             // profiles by name.
                             Pack.Append("\\*");
                             Pack.Append("\"");
+                            // The chosen file is replaced, as the save dialog says: 7za's "a" would
+                            // keep the entries of an archive already there.
+                            File.Delete(textBox_WTWArchPath.Text);
                             p1 = Process.Start("7za.exe", Pack.ToString());
                             // Compression must finish before the temporary folder is deleted on
                             // the next lines.
@@ -185,6 +188,7 @@ namespace WTWProfileBackupNET
                             Pack.Append(SingleProfP);
                             Pack.Append("\\*");
                             Pack.Append("\"");
+                            File.Delete(textBox_WTWArchPath.Text);
                             p = Process.Start("7za.exe", Pack.ToString());
                             p.WaitForExit();
                             textBox_LOGOPR.AppendText("Kompresja zakończona. \n");

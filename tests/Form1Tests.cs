@@ -191,8 +191,8 @@ public class Form1Tests : IDisposable
         Assert.Contains("Operacja backupu zakończona powodzeniem.", Log);
         form.Dispose();
 
-        // Without Konfiguracja the profile root's own files still go along, as they mark it.
-        zip = Path.Combine(work, "arch.zip");
+        // Written over the first archive, which it replaces. Without Konfiguracja the profile
+        // root's own files still go along, as they mark it.
         Prepare(Path.Combine(work, "profiles"), true, zip, "Jan", "checkBox_Arch");
         Assert.Equal(1, Run());
         Assert.Equal(new[] { "Jan/Jan.db", "Jan/chat.archive/h.dat", "Jan/wtw.config" }, Entries(zip));
