@@ -196,9 +196,8 @@ namespace WTWProfileBackupNET
                             textBox_LOGOPR.AppendText("Katalogi tymczasowe usunięte. \n");
                         }
                     }
-                    // Success is judged only by whether the archive file exists. 7za's exit code
-                    // is not read, and an older file at the same path would also count as success.
-                    if (File.Exists(textBox_WTWArchPath.Text))
+                    // Success is judged by 7za's exit code and by whether the archive file exists.
+                    if ((p1 ?? p).ExitCode == 0 && File.Exists(textBox_WTWArchPath.Text))
                     {
                         MessageBox.Show("Operacja eksportu wykonana !", "WTW Profile Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         textBox_WTWArchPath.Clear();
