@@ -236,6 +236,12 @@ namespace WTWProfileBackupNET
                         p2 = Process.Start("7za.exe", Pack.ToString());
                         // Extraction must finish before the copy starts reading TmpPathIDir.
                         p2.WaitForExit();
+                        if (p2.ExitCode != 0)
+                        {
+                            Directory.Delete(TmpPathIDir, true);
+                            MessageBox.Show("Operacja importu nie powiodła się !", "WTW Profile Backup", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
 
                         if (comboBox_ProfSel.Text.Length == 0)
                         {

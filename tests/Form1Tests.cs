@@ -268,5 +268,12 @@ public class Form1Tests : IDisposable
         Prepare(profiles, true, Path.Combine(work, "out.bak"), "", "checkBox_Konf");
         Assert.Equal(1, Run());
         Assert.Contains("Operacja backupu zakończona niepowodzeniem.", Log);
+        form.Dispose();
+
+        // An archive that 7za can't read.
+        File.WriteAllText(Path.Combine(work, "bad.zip"), "bad");
+        Prepare(profiles, false, Path.Combine(work, "bad.zip"), "", "checkBox_Konf");
+        Assert.Equal(1, Run());
+        Assert.DoesNotContain("Kopia zapasowa przywrócona.", Log);
     }
 }
