@@ -255,8 +255,8 @@ namespace WTWProfileBackupNET
                         else if (comboBox_ProfSel.Text.Length > 0)
                         {
                             SingleProf = comboBox_ProfSel.Text;
-                            // If the chosen profile is not in the archive, nothing is copied and
-                            // the extracted folder is left on disk.
+                            // If the chosen profile is not in the archive, nothing is copied, the
+                            // extracted folder is deleted and the user is told.
                             if (Directory.Exists(TmpPathIDir + "\\" + SingleProf))
                             {
                             Directory.CreateDirectory(WTWProfIPath + "\\" + SingleProf);
@@ -266,6 +266,11 @@ namespace WTWProfileBackupNET
                             textBox_LOGOPR.AppendText("Katalogi tymczasowe usunięte. \n");
                             MessageBox.Show("Dane zostały zaimportowane !", "WTW Profile Backup", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             textBox_LOGOPR.AppendText("Kopia zapasowa przywrócona. \n");
+                            }
+                            else
+                            {
+                            Directory.Delete(TmpPathIDir, true);
+                            MessageBox.Show("Wybranego profilu nie ma w kopii zapasowej !", "WTW Profile Backup", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }

@@ -244,7 +244,7 @@ public class Form1Tests : IDisposable
         form.Dispose();
 
         Prepare(profiles, false, zip, "Nobody", "checkBox_Konf");
-        Assert.Equal(0, Run());
+        Assert.Equal(1, Run());
         Assert.Equal(5, Files(profiles).Count);
         Assert.DoesNotContain("Kopia zapasowa przywrócona.", Log);
     }
