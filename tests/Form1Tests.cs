@@ -235,6 +235,7 @@ public class Form1Tests : IDisposable
         Assert.Equal(new[] { "Jan/Jan.db", "Jan/Plugins32/p.dll", "Jan/cache/a.png", "Jan/wtw.config" }, Files(profiles));
         form.Dispose();
 
+        // Only Skórka: its part comes back and the profile's own configuration stays.
         File.WriteAllText(Path.Combine(profiles, "Jan/wtw.config"), "changed");
         Prepare(profiles, false, zip, "Jan", "checkBox_Theme");
         Assert.Equal(1, Run());
