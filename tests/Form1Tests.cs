@@ -272,7 +272,7 @@ public class Form1Tests : IDisposable
         form.Dispose();
 
         // An archive that 7za can't read.
-        File.WriteAllText(Path.Combine(work, "bad.zip"), "bad");
+        MakeFile("bad.zip");
         Prepare(profiles, false, Path.Combine(work, "bad.zip"), "", "checkBox_Konf");
         Assert.Equal(1, Run());
         Assert.DoesNotContain("Kopia zapasowa przywrócona.", Log);
