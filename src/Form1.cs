@@ -33,14 +33,13 @@ namespace WTWProfileBackupNET
 
         private void button_WTWArchPath_Click(object sender, EventArgs e)
         {
-            bool loop=true;
             OpenFileDialog WTWArchPath=null;
             SaveFileDialog sfd = null;
             WTWArchPath = null;
 
             // The save dialog is used for backup because the archive does not exist yet. Restore
             // uses the open dialog and needs an existing file.
-            if (radioButton_Backup.Checked == loop)
+            if (radioButton_Backup.Checked == true)
             {
                 sfd = new SaveFileDialog();
                 sfd.Filter = "Archiwa zip (*.zip)|*.zip";
@@ -51,7 +50,7 @@ namespace WTWProfileBackupNET
                     textBox_WTWArchPath.Text = sfd.FileName;
                 }
             }
-            else if (radioButton_Restore.Checked == loop)
+            else if (radioButton_Restore.Checked == true)
             {
                 WTWArchPath = new OpenFileDialog();
                 WTWArchPath.Filter = "Archiwa zip (*.zip)|*.zip";
@@ -95,7 +94,6 @@ namespace WTWProfileBackupNET
 
         private void button_RUN_Click(object sender, EventArgs e)
         {
-            bool loop = true;
                 StringBuilder Pack=null;
                 string WTWProfIPath = null,
                 TmpPathIDir=null,TmpPathEDir=null,
@@ -107,7 +105,7 @@ namespace WTWProfileBackupNET
                 // disabled, so it normally stays unchecked.
                 if (checkBox_Arch.Checked == false && checkBox_Avatars.Checked == false && checkBox_Konf.Checked == false && checkBox_Plug.Checked == false && checkBox_Theme.Checked == false)
                 { textBox_LOGOPR.AppendText("Nie wybrano żadnej z opcji do backupu. \n"); }
-                else if (radioButton_Backup.Checked == loop)
+                else if (radioButton_Backup.Checked == true)
                 {
                     WTWProfIPath = textBox_WTWProfPath.Text;
 
@@ -210,7 +208,7 @@ namespace WTWProfileBackupNET
                         textBox_LOGOPR.AppendText("Operacja backupu zakończona niepowodzeniem. \n");
                     }
             }
-                else if (radioButton_Restore.Checked == loop)
+                else if (radioButton_Restore.Checked == true)
                 {
                     if (textBox_WTWArchPath.Text == "")
                     {
@@ -357,12 +355,11 @@ namespace WTWProfileBackupNET
         /// </summary>
         private bool ChWhattoBackup(string path)
         {
-            bool loop = true;
-                if (path.Contains(".archive") == true && checkBox_Arch.Checked == loop) { return true; }
-                else if (path.Contains("userTheme") == true && checkBox_Theme.Checked == loop) { return true; }
-                else if ((path.Contains("Plugins32") == true || path.Contains("Plugins64") == true) && checkBox_Konf.Checked == loop) { return true; }
-                else if (path.Contains("cache") == true && checkBox_Avatars.Checked == loop) { return true; }
-                else if ((path.Contains(".db") == true || path.Contains("I8N") == true || path.Contains("Scripts") == true) && checkBox_Konf.Checked == loop) { return true; }
+                if (path.Contains(".archive") == true && checkBox_Arch.Checked == true) { return true; }
+                else if (path.Contains("userTheme") == true && checkBox_Theme.Checked == true) { return true; }
+                else if ((path.Contains("Plugins32") == true || path.Contains("Plugins64") == true) && checkBox_Konf.Checked == true) { return true; }
+                else if (path.Contains("cache") == true && checkBox_Avatars.Checked == true) { return true; }
+                else if ((path.Contains(".db") == true || path.Contains("I8N") == true || path.Contains("Scripts") == true) && checkBox_Konf.Checked == true) { return true; }
                 else if (File.Exists(path + "\\" + "wtw.config") == true) { return true; }
                 else if (comboBox_ProfSel.Text.Length == 0) { return true; }
                 return false;
@@ -374,7 +371,6 @@ namespace WTWProfileBackupNET
         /// </summary>
         private void textBox_WTWArchPath_TextChanged(object sender, EventArgs e)
         {
-            bool loop = true;
                 DirectoryInfo di;
                 DirectoryInfo[] diProfilesInPath,P=null;
                 string Temp = null;
@@ -384,7 +380,7 @@ namespace WTWProfileBackupNET
                 // Clearing first keeps entries from an earlier path or mode out of the list.
                 comboBox_ProfSel.Items.Clear();
 
-                if (radioButton_Backup.Checked == loop)
+                if (radioButton_Backup.Checked == true)
             {
 
                     // Backup lists the folders directly under the profiles path, each taken as one
@@ -397,7 +393,7 @@ namespace WTWProfileBackupNET
                     }
 
             }
-            else if (radioButton_Restore.Checked == loop)
+            else if (radioButton_Restore.Checked == true)
                 {
                     // In restore mode the whole archive is extracted, into a new folder under the
                     // system's temporary folder, only to list its top-level folders as profile
