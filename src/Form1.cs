@@ -17,8 +17,7 @@ namespace WTWProfileBackupNET
 
         private void button_WTW_Prof_Path_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fbd = null;
-            fbd = new FolderBrowserDialog();
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
             fbd.Description = "Wybierz katalog profili WTW";
             fbd.ShowNewFolderButton = false;
 
@@ -33,9 +32,8 @@ namespace WTWProfileBackupNET
 
         private void button_WTWArchPath_Click(object sender, EventArgs e)
         {
-            OpenFileDialog WTWArchPath=null;
+            OpenFileDialog ofd=null;
             SaveFileDialog sfd = null;
-            WTWArchPath = null;
 
             // The save dialog is used for backup because the archive does not exist yet. Restore
             // uses the open dialog and needs an existing file.
@@ -52,13 +50,13 @@ namespace WTWProfileBackupNET
             }
             else if (radioButton_Restore.Checked == true)
             {
-                WTWArchPath = new OpenFileDialog();
-                WTWArchPath.Filter = "Archiwa zip (*.zip)|*.zip";
-                WTWArchPath.FilterIndex = 1;
-                WTWArchPath.RestoreDirectory = true;
-                if (WTWArchPath.ShowDialog() == DialogResult.OK && File.Exists(WTWArchPath.FileName))
+                ofd = new OpenFileDialog();
+                ofd.Filter = "Archiwa zip (*.zip)|*.zip";
+                ofd.FilterIndex = 1;
+                ofd.RestoreDirectory = true;
+                if (ofd.ShowDialog() == DialogResult.OK && File.Exists(ofd.FileName))
                 {
-                    textBox_WTWArchPath.Text = WTWArchPath.FileName;
+                    textBox_WTWArchPath.Text = ofd.FileName;
                 }
             }
         }
