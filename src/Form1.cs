@@ -331,17 +331,16 @@ namespace WTWProfileBackupNET
         /// </summary>
         private string Plik_listFN(string path)
         {
-            int i; string profile=null;
-            profile = "";
+            int i; string name = "";
             if (path.Length > 0)
             {
                 for (i = path.Length - 1; i > 0; i--)
                 {
-                    if (path[i] != '\\' && path[i] != Path.DirectorySeparatorChar) { profile = path[i] + profile; }
-                    else return profile;
+                    if (path[i] != '\\' && path[i] != Path.DirectorySeparatorChar) { name = path[i] + name; }
+                    else return name;
                 }
             }
-            return profile;
+            return name;
         }
 
         /// <summary>
