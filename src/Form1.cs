@@ -369,7 +369,7 @@ namespace WTWProfileBackupNET
         private void textBox_WTWArchPath_TextChanged(object sender, EventArgs e)
         {
                 DirectoryInfo di;
-                DirectoryInfo[] diProfilesInPath,P=null;
+                DirectoryInfo[] diProfilesInPath,diProfiles=null;
                 string Temp = null;
                 StringBuilder Pack=null; Process p=null; DirectoryInfo diTemp=null;
 
@@ -383,10 +383,10 @@ namespace WTWProfileBackupNET
                     // Backup lists the folders directly under the profiles path, each taken as one
                     // profile.
                     di = new DirectoryInfo(textBox_WTWProfPath.Text);
-                    P = di.GetDirectories();
-                    for (int i = 0; i < P.Length; i++)
+                    diProfiles = di.GetDirectories();
+                    for (int i = 0; i < diProfiles.Length; i++)
                     {
-                        comboBox_ProfSel.Items.Add(P[i].Name);
+                        comboBox_ProfSel.Items.Add(diProfiles[i].Name);
                     }
 
             }
